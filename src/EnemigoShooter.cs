@@ -1,0 +1,166 @@
+using UnityEngine;
+
+/// <summary>
+/// Chases the E1 object, walks or runs depending on what its vision ray hits, and shoots E2 targets
+/// at a limited rate.
+/// </summary>
+public class EnemigoShooter : MonoBehaviour 
+{
+	public Animator Anim;
+	public NavMeshAgent Agent;
+	private Transform Player;
+	public float DistanciaVision;
+	public Transform Vision;
+	public Transform Rifle;
+	public GameObject Sangre;
+	public AudioSource Source;
+	public AudioClip Clip;
+	public ParticleSystem Fuego;
+	private float SiguienteDisparo;
+	public string E1;
+	public string E2;
+
+	public float Damages = 10f;
+	public float DamagePlayer = 5f;
+	public float Distancia= 100f;
+	public float Cadencia = 10f;
+	public float Force = 500f;
+	public GameObject Efecto;
+
+	void Awake()
+	{
+		// An object tagged E1 must exist at Awake.
+		Player = GameObject.FindWithTag (E1).transform;
+
+	}
+	// Use this for initialization
+	void Start () 
+	{
+		Anim.SetBool ("Idle", false);
+		Anim.SetBool ("Walk", false);
+		Agent.speed = 4f;
+		Anim.SetBool ("Run", true);
+	}
+	
+	// Update is called once per frame
+	void Update ()
+	{
+		if (Player == null) 
+		{
+			Agent.speed = 0f;
+			Anim.SetBool ("Walk", false);
+			Anim.SetBool ("Idle", true);
+			Anim.SetBool ("IdleAim",false);
+			Anim.SetBool ("WalkBack",false);
+			Anim.SetBool ("Run",false);
+
+		}	
+		// The target is looked up again every frame, so a respawned E1 object is followed.
+		Vision.LookAt (GameObject.FindGameObjectWithTag (E1).transform);
+		Player = GameObject.FindWithTag (E1).transform;
+		Debug.DrawRay (Vision.position, Vision.forward * DistanciaVision, Color.red, 0.1f);
+		Agent.SetDestination (Player.position);
+
+				RaycastHit Raycast; 
+				if (Physics.Raycast (Vision.position, Vision.forward, out Raycast, DistanciaVision))
+				{
+			if (Raycast.collider.tag == E1) 
+					{
+							Anim.SetBool ("Idle", false);
+							Anim.SetBool ("Walk", true);
+					Anim.SetBool ("IdleAim",false);
+					Anim.SetBool ("Run",false);
+							Agent.speed = 2f;
+					}
+			else 
+					{
+							Anim.SetBool ("Idle", false);
+				Anim.SetBool ("Walk", false);
+				Anim.SetBool ("IdleAim",false);
+				Anim.SetBool ("Run",true);
+							Agent.speed = 4f;
+					}
+			// This check runs after the E1 check and overwrites it. The result depends only on E2:
+			// an E2 hit walks at speed 2, anything else runs at speed 4.
+			if (Raycast.collider.tag == E2) 
+			{
+				Anim.SetBool ("Idle", false);
+				Anim.SetBool ("Walk", true);
+				Anim.SetBool ("IdleAim",false);
+				Anim.SetBool ("Run",false);
+				Agent.speed = 2f;
+			}
+			else 
+			{
+				Anim.SetBool ("Idle", false);
+				Anim.SetBool ("Walk", false);
+				Anim.SetBool ("IdleAim",false);
+				Anim.SetBool ("Run",true);
+				Agent.speed = 4f;
+			}
+				
+				}
+		RaycastHit B; 
+		if (Physics.Raycast (Rifle.position, Rifle.forward, out B, Distancia) && B.collider.tag == E2 &&Time.time >= SiguienteDisparo) 
+			{
+				// Cadencia is shots per second. At 10, the next shot is allowed 0.1 s later.
+				SiguienteDisparo = Time.time + 1f / Cadencia;
+				Debug.DrawRay (Rifle.position, Rifle.forward * Distancia, Color.yellow, 0.1f);
+				Instantiate (Sangre, B.point, Quaternion.LookRotation (B.normal));
+			// Every matching health component on the hit object takes damage, so several can apply
+			// from one shot.
+			AIZ F = B.transform.GetComponent<AIZ>();
+			Regenerador G = B.transform.GetComponent<Regenerador>();
+			                if (F != null)
+			{
+				F.TakeDamage(Damages);
+			}
+			HealthAI H = B.transform.GetComponent<HealthAI>();
+			if (H != null)
+			{
+				H.Damage(Damages);
+			}
+			if (G != null)
+			{
+				G.TakDamage(Damages);
+			}
+			PlayerHealth HP = B.transform.GetComponent<PlayerHealth>();
+			if (HP != null)
+			{
+				HP.TakeDamage(DamagePlayer);
+			}
+			if (B.rigidbody != null)
+			{
+				B.rigidbody.AddForce(-B.normal * Force);
+			}
+				Source.PlayOneShot (Clip);
+				Fuego.Play ();
+			GameObject EG=(GameObject)Instantiate (Efecto, Rifle.position, Rifle.rotation);
+			}
+		// Applies only when this enemy is itself tagged E2. It shares SiguienteDisparo with the
+		// block above, so both paths together keep to the Cadencia rate.
+		if (B.distance <= 50f && this.tag == E2 && Time.time >= SiguienteDisparo) 
+		{
+			SiguienteDisparo = Time.time + 1f / Cadencia;
+			Debug.DrawRay (Rifle.position, Rifle.forward * Distancia, Color.yellow, 0.1f);
+			Instantiate (Sangre, B.point, Quaternion.LookRotation (B.normal));
+			AIZ ZM = B.transform.GetComponent<AIZ>();
+			if (ZM != null)
+			{
+				ZM.TakeDamage(Damages);
+			}
+			if (B.rigidbody != null)
+			{
+				B.rigidbody.AddForce(-B.normal * Force);
+			}
+			Source.PlayOneShot (Clip);
+			Fuego.Play ();
+			GameObject EZ=(GameObject)Instantiate (Efecto, Rifle.position, Rifle.rotation);
+		}
+		if (Agent.remainingDistance < 0.5f) 
+			{
+				Vision.LookAt (GameObject.FindGameObjectWithTag (E1).transform);
+				Player = GameObject.FindWithTag (E1).transform;
+			}
+	}
+}
