@@ -1,0 +1,25 @@
+using UnityEngine;
+using Xunit;
+
+// The engine and the scripts keep static state: one test at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>Each test starts on an empty scene at time 0.</summary>
+public abstract class Escena : System.IDisposable
+{
+    protected Escena() => Engine.Reset();
+
+    // No script threw while the test ran.
+    public void Dispose() => Assert.Equal(0, Engine.Errors);
+
+    protected static Vector3 V(float x, float y, float z) => new Vector3(x, y, z);
+
+    /// <summary>A scene object with a 1x1x1 BoxCollider at that position, tagged.</summary>
+    protected static T Blanco<T>(string tag, Vector3 position) where T : Component
+        => Engine.Create<T>(c =>
+        {
+            c.gameObject.tag = tag;
+            c.transform.position = position;
+            c.gameObject.AddComponent<BoxCollider>();
+        });
+}
