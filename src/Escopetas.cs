@@ -55,6 +55,7 @@ public class Escopetas : MonoBehaviour
 
     void Start()
     {
+        EstadoReal = true;
     }
 
     void Update()
