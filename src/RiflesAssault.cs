@@ -74,8 +74,8 @@ public class RiflesAssault : MonoBehaviour {
         BalasACargar = BalasACargar + Balas;
         Mun.text = "Ammo:" + Balas.ToString();
        
-        // The check is ">= 0", so a shot at zero ammo can still fire and go down to -1.
-        if(Balas >= 0)
+        // Fires only while rounds remain, so holding fire stops at "Ammo:0".
+        if(Balas > 0)
         {
             if (Time.time >= SiguienteDisparo)
             {
@@ -410,8 +410,7 @@ public class RiflesAssault : MonoBehaviour {
             {
                 Instantiate(Agua, Hit.point, Quaternion.LookRotation(Hit.normal));
             }
-            // The tag here is "Municiones"; automatic fire checks "Municion".
-            if (Hit.collider.tag == "Municiones")
+            if (Hit.collider.tag == "Municion")
             {
                 Instantiate(Metal[a], Hit.point, Quaternion.LookRotation(Hit.normal));
 

@@ -20,6 +20,9 @@ public abstract class Escena : System.IDisposable
         {
             c.gameObject.tag = tag;
             c.transform.position = position;
-            c.gameObject.AddComponent<BoxCollider>();
+            if (!(c is Collider)) c.gameObject.AddComponent<BoxCollider>();
         });
+
+    /// <summary>Turns the transform to look at that point.</summary>
+    protected static void Apuntar(Transform t, Vector3 punto) => t.rotation = Quaternion.LookRotation(punto - t.position);
 }
