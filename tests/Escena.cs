@@ -1,4 +1,5 @@
 using UnityEngine;
+using UnityStandardAssets.ImageEffects;
 using Xunit;
 
 // The engine and the scripts keep static state: one test at a time.
@@ -22,6 +23,18 @@ public abstract class Escena : System.IDisposable
             c.transform.position = position;
             if (!(c is Collider)) c.gameObject.AddComponent<BoxCollider>();
         });
+
+    /// <summary>The player, tagged Player, whose camera carries the low-health image effects.</summary>
+    protected static PlayerHealth Jugador(Vector3 position) => Engine.Create<PlayerHealth>(p =>
+    {
+        p.gameObject.tag = "Player";
+        p.transform.position = position;
+        p.gameObject.AddComponent<BoxCollider>();
+        p.Player = p.transform;
+        p.FPS.gameObject.AddComponent<Grayscale>();
+        p.FPS.gameObject.AddComponent<BlurOptimized>();
+        p.Finalizado.SetActive(false);
+    });
 
     /// <summary>Turns the transform to look at that point.</summary>
     protected static void Apuntar(Transform t, Vector3 punto) => t.rotation = Quaternion.LookRotation(punto - t.position);
