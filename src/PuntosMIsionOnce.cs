@@ -26,8 +26,8 @@ public class PuntosMisionOnce : MonoBehaviour {
 	
 	void Update () {
         
-        // Each destroyed target adds one point on every frame, so the count keeps rising and
-        // PuntosMaximos is soon reached.
+        // Each destroyed target counts one point, counted afresh on every frame.
+        Puntos = 0;
         if(Objetivo1 == null)
         {
             Puntos++;

@@ -41,6 +41,8 @@ public class MisionesTests : Escena
         Assert.False(once.Objetivo.activeSelf || simple.ObjetivoActualizado.activeSelf || objetivos.ObjetoActivado.activeSelf);
 
         Object.Destroy(once.Objetivo1);
+        Engine.Run(0.5f);
+        Assert.True(once.ObjetivoAntiguo.activeSelf && !once.Objetivo.activeSelf);
         Object.Destroy(once.Objetivo2);
         Object.Destroy(simple.ObjetoQueSeDestrulle);
         Object.Destroy(objetivos.Objetivos[0]);
