@@ -1,8 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Loads and saves the grenade total; unlike the other receptors it is not marked
-/// DontDestroyOnLoad.
+/// Persistent owner of the grenade total, saved under KeyGranadas every frame.
 /// </summary>
 public class ReceptorGranadas : MonoBehaviour {
 
@@ -11,7 +10,7 @@ public class ReceptorGranadas : MonoBehaviour {
 	public string KeyGranadas = "KeyGranadas";
 
 	void Awake () {
-
+		DontDestroyOnLoad(gameObject);
 	}
 	void Start () {
 

@@ -79,6 +79,7 @@ public class MenusTests : Escena
     public void U6_CargaDeEscenasConservaLosReceptores()
     {
         var receptor = Engine.Create<ReceptorDisparos>();
+        Engine.Create<ReceptorGranadas>();
         var grafica = Engine.Create<GraficaDisparos>();
         Engine.Create<CargarEscenas>(c => c.Escena = "Menu").Cargar();
         Engine.Frame();
@@ -87,6 +88,17 @@ public class MenusTests : Escena
         Engine.Create<CargarEscenas>(c => c.Escena = "Nivel1").Fixed();
         Engine.Frame();
         Assert.Equal("Nivel1", SceneManager.GetActiveScene().name);
+
+        // Grenades thrown in the level are kept for the menu loaded back.
+        for (int i = 0; i < 3; i++) Engine.Create<EmisorGranadas>();
+        Engine.Frame();
+        Engine.Create<CargarEscenas>(c => c.Escena = "Menu").Cargar();
+        Engine.Frame();
+        Engine.Create<ReceptorGranadas>();
+        var granadas = Engine.Create<GraficaGranadas>();
+        Engine.Frame();
+        Assert.Equal(3, PlayerPrefs.GetInt("KeyGranadas"));
+        Assert.Equal("Granades Used: 3", granadas.TextGranadasUsadas.text);
     }
 
     [Fact]
