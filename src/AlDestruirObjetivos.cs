@@ -15,18 +15,15 @@ public class AlDestruirObjetivos : MonoBehaviour
 	
 	void Update () 
 	{
-		// Samples random entries every frame. Once a sampled objective is destroyed, the next
-		// stage turns on. Every array needs at least one element.
-		int Indicadors = Random.Range (0, Indicadores.Length);
-		int a = Random.Range (0, Objetivos.Length);
-		int d = Random.Range (0, Colliders.Length);
-		if (Objetivos [a] == null) 
+		// Once every objective is destroyed, the next stage turns on, every collider goes and every
+		// indicator shows.
+		if (System.Array.TrueForAll (Objetivos, o => o == null)) 
 		{
 			ObjetoActivado.SetActive(true);
 			Trigger.SetActive(true);
 			// Runs again on every frame where the condition holds.
-			Destroy(Colliders[d]);
-			Indicadores[Indicadors].SetActive(true);
+			foreach (GameObject Col in Colliders) Destroy(Col);
+			foreach (GameObject Indicador in Indicadores) Indicador.SetActive(true);
 			ObjetivoAntiguo.SetActive(false);
 		}
 	}

@@ -45,7 +45,8 @@ public class EnemigoShooter : MonoBehaviour
 	// Update is called once per frame
 	void Update ()
 	{
-		if (Player == null) 
+		// With no E1 object left it stands idle.
+		if (GameObject.FindWithTag (E1) == null) 
 		{
 			Agent.speed = 0f;
 			Anim.SetBool ("Walk", false);
@@ -53,7 +54,7 @@ public class EnemigoShooter : MonoBehaviour
 			Anim.SetBool ("IdleAim",false);
 			Anim.SetBool ("WalkBack",false);
 			Anim.SetBool ("Run",false);
-
+			return;
 		}	
 		// The target is looked up again every frame, so a respawned E1 object is followed.
 		Vision.LookAt (GameObject.FindGameObjectWithTag (E1).transform);
@@ -137,9 +138,9 @@ public class EnemigoShooter : MonoBehaviour
 				Fuego.Play ();
 			GameObject EG=(GameObject)Instantiate (Efecto, Rifle.position, Rifle.rotation);
 			}
-		// Applies only when this enemy is itself tagged E2. It shares SiguienteDisparo with the
-		// block above, so both paths together keep to the Cadencia rate.
-		if (B.distance <= 50f && this.tag == E2 && Time.time >= SiguienteDisparo) 
+		// Applies only when this enemy is itself tagged E2 and its ray hits something. It shares
+		// SiguienteDisparo with the block above, so both paths together keep to the Cadencia rate.
+		if (B.collider != null && B.distance <= 50f && this.tag == E2 && Time.time >= SiguienteDisparo) 
 		{
 			SiguienteDisparo = Time.time + 1f / Cadencia;
 			Debug.DrawRay (Rifle.position, Rifle.forward * Distancia, Color.yellow, 0.1f);

@@ -19,27 +19,22 @@ public class Mirilla : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// When the ray hits nothing, the colours and Source keep whatever state the last hit gave
-		// them.
-		if(Physics.Raycast(MirillaFps.position, MirillaFps.forward, out Objetivos, Distancia))
+		// Only a hit on the "Sangre" tag counts as a target; "Soldado" and "Head" colliders, or a ray
+		// that hits nothing, leave the crosshair normal.
+		if(Physics.Raycast(MirillaFps.position, MirillaFps.forward, out Objetivos, Distancia) && Objetivos.collider.tag == "Sangre")
         {
-            // Only the "Sangre" tag counts as a target; "Soldado" and "Head" colliders leave the
-            // crosshair normal.
-            if(Objetivos.collider.tag == "Sangre")
-            {
-                Punto.color = ColorAvistado;
-                Punto2.color = ColorAvistado;
-                Punto3.color = ColorAvistado;
-                // Source is shown only while a target is in the crosshair.
-                Source.SetActive(true);
-            }
-            else
-            {
-                Punto.color = ColorNormal;
-                Punto2.color = ColorNormal;
-                Punto3.color = ColorNormal;
-                Source.SetActive(false);
-            }
+            Punto.color = ColorAvistado;
+            Punto2.color = ColorAvistado;
+            Punto3.color = ColorAvistado;
+            // Source is shown only while a target is in the crosshair.
+            Source.SetActive(true);
+        }
+        else
+        {
+            Punto.color = ColorNormal;
+            Punto2.color = ColorNormal;
+            Punto3.color = ColorNormal;
+            Source.SetActive(false);
         }
 	}
 }

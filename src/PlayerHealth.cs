@@ -72,13 +72,13 @@ public class PlayerHealth : MonoBehaviour {
             Heatlh = 100;
         }
         // This also runs right after clamping to 100, so health can end a frame just above 100.
-        // With regeneration 1 it heals 1 point per second.
-        if (Heatlh <= 100)
+        // With regeneration 1 it heals 1 point per second; below zero it heals nothing, so the
+        // check after it catches the death.
+        if (Heatlh >= 0f && Heatlh <= 100)
         {
             Heatlh = Heatlh + TiempoDeRegenracion * Time.deltaTime;
         }
-        // Die is reached from here on any drop to zero or below, since TakeDamage only catches an
-        // exact 0.
+        // Die is reached from here on any drop below zero, since TakeDamage only catches an exact 0.
         if (Heatlh <= 0f)
         {
             Heatlh = 0f;

@@ -13,9 +13,10 @@ public class ReceptorDif : MonoBehaviour
 	
 	void Start () 
 	{
-		// Resets to 1 when this object starts. DontDestroyOnLoad keeps the object across scene
-		// loads.
-		EstadoReal = 1;
+		// Starts at 1 until a difficulty is chosen; a receptor started on a later scene load keeps
+		// the choice. DontDestroyOnLoad keeps the object across scene loads.
+		if (EstadoReal == 0)
+			EstadoReal = 1;
 	}
 
 	void Update () 

@@ -331,7 +331,7 @@ public class RiflesAssault : MonoBehaviour {
         Source.PlayOneShot(SonidoDisparo);
         Flash.Play();
 
-        Instantiate(Efecto, Origen.position, Origen.rotation);
+        Destroy(Instantiate(Efecto, Origen.position, Origen.rotation), 1f);
         Anim.SetBool("fire", true);
         Anim.SetBool("idle", false);
         Anim.SetBool("reload", false);
@@ -376,9 +376,7 @@ public class RiflesAssault : MonoBehaviour {
                 Regenerador REGE = Hit.transform.GetComponent<Regenerador>();
                 if (REGE != null)
                 {
-                    // This path passes Damage to Regenerador, while the automatic fire passes
-                    // DamageReg.
-                    REGE.TakDamage(Damage);
+                    REGE.TakDamage(DamageReg);
                 }
             }
             if (Hit.collider.tag == "Soldado")

@@ -101,7 +101,7 @@ public class SistemaDeDispositivo : MonoBehaviour
 		TexturaMaxima.text = Os; 
 		Debug.Log (Os);
 
-		Os = "Support HDR: " + SystemInfo.supportsRenderToCubemap.ToString ();
+		Os = "Support HDR: " + SystemInfo.SupportsRenderTextureFormat (RenderTextureFormat.DefaultHDR).ToString ();
 		this.HDR.text = Os; 
 		Debug.Log (Os);
 	}

@@ -82,8 +82,10 @@ namespace UnityEngine
         public static bool supportsGyroscope => false;
         public static int graphicsShaderLevel => 0;
         public static int maxTextureSize => 0;
-        public static bool supportsRenderToCubemap => false;
+        public static bool SupportsRenderTextureFormat(RenderTextureFormat format) => false;
     }
+
+    public enum RenderTextureFormat { DefaultHDR }
 }
 
 namespace UnityEngine.SceneManagement

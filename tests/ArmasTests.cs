@@ -259,6 +259,14 @@ public class ArmasTests : Escena
         Engine.Frame();
         Assert.Equal(Color.cyan, mirilla.Punto.color);
         Assert.False(mirilla.Source.activeSelf);
+
+        // Turning from a target to empty sky clears it too.
+        blanco.gameObject.tag = "Sangre";
+        Engine.Frame();
+        blanco.transform.position = V(0, 50, 0);
+        Engine.Frame();
+        Assert.Equal(Color.cyan, mirilla.Punto2.color);
+        Assert.False(mirilla.Source.activeSelf);
     }
 
     [Fact]

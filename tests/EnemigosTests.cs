@@ -112,6 +112,16 @@ public class EnemigosTests : Escena
         tirador.E2 = "Player";
         Engine.Run(0.1f);
         Assert.InRange(jugador.Heatlh, 95f, 96f);
+
+        // Tagged E2 itself, it holds fire while its rifle ray meets nothing; with no E1 object left it
+        // stands idle.
+        jugador.transform.position = V(0, 50, 0);
+        tirador.gameObject.tag = tirador.E2 = "Soldado";
+        Engine.Run(0.1f);
+        Object.Destroy(jugador.gameObject);
+        Engine.Run(0.1f);
+        Assert.Equal(0, tirador.Agent.speed);
+        Assert.True(tirador.Anim.GetBool("Idle"));
     }
 
     [Fact]

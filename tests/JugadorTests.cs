@@ -33,7 +33,8 @@ public class JugadorTests : Escena
         Engine.Run(1f);
         Assert.InRange(jugador.Heatlh, 61.9f, 62.2f);
 
-        jugador.TakeDamage(100);
+        // A drop just below zero kills, though regeneration would lift it back.
+        jugador.TakeDamage(jugador.Heatlh + 0.01f);
         Engine.Frame();
         Assert.True(jugador == null);
         Assert.Equal(1, Engine.Count("ER(Clone)"));

@@ -23,6 +23,7 @@ public class MenusTests : Escena
     [Fact]
     public void U3_Dificultad()
     {
+        ReceptorDif.EstadoReal = 0;
         var receptor = Engine.Create<ReceptorDif>();
         var emisor = Engine.Create<EmisiorDif>();
         Engine.Frame();
@@ -30,6 +31,10 @@ public class MenusTests : Escena
         emisor.Hard();
         Engine.Frame();
         Assert.Equal(2, receptor.Estado);
+        // Back in the menu scene another receptor starts and keeps the choice.
+        var otro = Engine.Create<ReceptorDif>();
+        Engine.Frame();
+        Assert.Equal(2, otro.Estado);
         emisor.ImPro();
         Engine.Frame();
         Assert.Equal(3, receptor.Estado);

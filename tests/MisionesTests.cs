@@ -36,24 +36,34 @@ public class MisionesTests : Escena
             m.Objetivo.SetActive(false);
         });
         var simple = Engine.Create<AlDestruirSimple>(m => m.ObjetivoActualizado.SetActive(false));
-        var objetivos = Engine.Create<AlDestruirObjetivos>(m => m.ObjetoActivado.SetActive(false));
+        var objetivos = Engine.Create<AlDestruirObjetivos>(m =>
+        {
+            m.ObjetoActivado.SetActive(false);
+            m.Objetivos = new[] { m.Objetivos[0], new GameObject("Objetivo2") };
+            m.Colliders = new[] { m.Colliders[0], new GameObject("Collider2") };
+            m.Indicadores = new[] { new GameObject("Indicador1"), new GameObject("Indicador2") };
+            foreach (var indicador in m.Indicadores) indicador.SetActive(false);
+        });
         Engine.Frame();
         Assert.False(once.Objetivo.activeSelf || simple.ObjetivoActualizado.activeSelf || objetivos.ObjetoActivado.activeSelf);
 
         Object.Destroy(once.Objetivo1);
+        Object.Destroy(objetivos.Objetivos[0]);
         Engine.Run(0.5f);
         Assert.True(once.ObjetivoAntiguo.activeSelf && !once.Objetivo.activeSelf);
+        Assert.True(objetivos.ObjetivoAntiguo.activeSelf && !objetivos.ObjetoActivado.activeSelf);
         Object.Destroy(once.Objetivo2);
         Object.Destroy(simple.ObjetoQueSeDestrulle);
-        Object.Destroy(objetivos.Objetivos[0]);
+        Object.Destroy(objetivos.Objetivos[1]);
         Engine.Frame();
         Engine.Frame();
         Assert.True(once.Objetivo.activeSelf && once.Indicador.activeSelf && once.Trigger.activeSelf);
         Assert.False(once.ObjetivoAntiguo.activeSelf);
         Assert.True(simple.ObjetivoActualizado.activeSelf && !simple.ObjetivoAntiguo.activeSelf);
-        Assert.True(objetivos.ObjetoActivado.activeSelf && objetivos.Trigger.activeSelf && objetivos.Indicadores[0].activeSelf);
+        Assert.True(objetivos.ObjetoActivado.activeSelf && objetivos.Trigger.activeSelf);
+        Assert.True(objetivos.Indicadores[0].activeSelf && objetivos.Indicadores[1].activeSelf);
         Assert.False(objetivos.ObjetivoAntiguo.activeSelf);
-        Assert.True(objetivos.Colliders[0] == null);
+        Assert.True(objetivos.Colliders[0] == null && objetivos.Colliders[1] == null);
     }
 
     [Fact]
