@@ -38,8 +38,7 @@ public class AISoldado : MonoBehaviour
 	{
 		RaycastHit hit;
 		// The fixed Velocidad value feeds "Corriendo", not the agent's real speed.
-		float Distancia = Velocidad;
-		Animador.SetFloat ("Corriendo",Distancia);
+		Animador.SetFloat ("Corriendo",Velocidad);
 		// One ray along Ojos.forward, so any closer collider blocks the view of the target.
 		if ( Physics.Raycast (Ojos.position,Ojos.forward,out hit,DistanciaDeVision)&& hit.collider.tag == MiTag) 
 		{

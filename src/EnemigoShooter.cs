@@ -136,7 +136,7 @@ public class EnemigoShooter : MonoBehaviour
 			}
 				Source.PlayOneShot (Clip);
 				Fuego.Play ();
-			GameObject EG=(GameObject)Instantiate (Efecto, Rifle.position, Rifle.rotation);
+			Instantiate (Efecto, Rifle.position, Rifle.rotation);
 			}
 		// Applies only when this enemy is itself tagged E2 and its ray hits something. It shares
 		// SiguienteDisparo with the block above, so both paths together keep to the Cadencia rate.
@@ -156,7 +156,7 @@ public class EnemigoShooter : MonoBehaviour
 			}
 			Source.PlayOneShot (Clip);
 			Fuego.Play ();
-			GameObject EZ=(GameObject)Instantiate (Efecto, Rifle.position, Rifle.rotation);
+			Instantiate (Efecto, Rifle.position, Rifle.rotation);
 		}
 		if (Agent.remainingDistance < 0.5f) 
 			{

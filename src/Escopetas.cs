@@ -153,11 +153,11 @@ public class Escopetas : MonoBehaviour
             RaycastHit ray5;
 
             // One muzzle effect per ray origin, each destroyed after one second.
-            GameObject instance = Instantiate(Efecto, Origen1[randomndex1].position, Origen1[randomndex1].rotation) as GameObject;
-            GameObject instance1 = Instantiate(Efecto, Origen2[randomndex2].position, Origen2[randomndex2].rotation) as GameObject;
-            GameObject instance2 = Instantiate(Efecto, Origen3[randomndex3].position, Origen3[randomndex3].rotation) as GameObject;
-            GameObject instance3 = Instantiate(Efecto, Origen4[randomndex4].position, Origen4[randomndex4].rotation) as GameObject;
-            GameObject instance4 = Instantiate(Efecto, Origen5[randomndex5].position, Origen5[randomndex5].rotation) as GameObject;
+            GameObject instance = Instantiate(Efecto, Origen1[randomndex1].position, Origen1[randomndex1].rotation);
+            GameObject instance1 = Instantiate(Efecto, Origen2[randomndex2].position, Origen2[randomndex2].rotation);
+            GameObject instance2 = Instantiate(Efecto, Origen3[randomndex3].position, Origen3[randomndex3].rotation);
+            GameObject instance3 = Instantiate(Efecto, Origen4[randomndex4].position, Origen4[randomndex4].rotation);
+            GameObject instance4 = Instantiate(Efecto, Origen5[randomndex5].position, Origen5[randomndex5].rotation);
 
             Destroy(instance, 1);
             Destroy(instance1, 1);

@@ -15,8 +15,6 @@ public class FiltrosDeLowpas : MonoBehaviour {
     {
         Arreglo = GetComponent<AudioLowPassFilter>();
 
-        PlayerHealth Saludos = GetComponent<PlayerHealth>();
-
         if (PlayerHealth.HealthActual <= 20)
         {
             Arreglo.enabled = true;

@@ -56,7 +56,7 @@ public class Granadas : MonoBehaviour
                 // With Cadencia 15, the next throw is allowed 1/15 s (about 0.067 s) later.
                 Siguiente = Time.time + 1f / Cadencia;
                 TotalDeGranadas--;
-                Rigidbody rig = Instantiate(Granada as Rigidbody, transform.position, transform.rotation);
+                Rigidbody rig = Instantiate(Granada, transform.position, transform.rotation);
                 // Speed is applied along the thrower's local forward axis, turned into world
                 // space.
                 rig.velocity = transform.TransformDirection(Vector3.forward * Speed);

@@ -89,7 +89,7 @@ public class RiflesAssault : MonoBehaviour {
                     Flash.Play();
                     Luz.enabled = true;
                     RaycastHit Hit;
-                    GameObject a1 = Instantiate(Efecto, Origen.position, Origen.rotation) as GameObject;
+                    GameObject a1 = Instantiate(Efecto, Origen.position, Origen.rotation);
                     Destroy(a1, 1f);
                     Anim.SetBool("fire", true);
                     Anim.SetBool("idle", false);
