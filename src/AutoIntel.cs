@@ -15,10 +15,10 @@ public class AutoIntel : MonoBehaviour
 	void Update () 
 	{
 		Debug.DrawRay (Ojos.position, Ojos.forward * DistanciaMaxima, Color.cyan, 0.1f);
-		RaycastHit A; 
-		if (Physics.Raycast (Ojos.position, Ojos.forward, out A,DistanciaMaxima)) 
+		RaycastHit Hit; 
+		if (Physics.Raycast (Ojos.position, Ojos.forward, out Hit,DistanciaMaxima)) 
 		{
-			if (A.collider.tag == Tags&&A.distance <= DistanciaMinima) 
+			if (Hit.collider.tag == Tags&&Hit.distance <= DistanciaMinima) 
 			{
 				Auto.enabled = true;
 			} 
@@ -26,7 +26,7 @@ public class AutoIntel : MonoBehaviour
 			{
 				Auto.enabled = false;
 			}
-			if (A.collider.tag == Tags&&A.distance >= DistanciaMaxima) 
+			if (Hit.collider.tag == Tags&&Hit.distance >= DistanciaMaxima) 
 			{
 				Auto.enabled = false;
 			} 

@@ -101,38 +101,38 @@ public class EnemigoShooter : MonoBehaviour
 			}
 				
 				}
-		RaycastHit B; 
-		if (Physics.Raycast (Rifle.position, Rifle.forward, out B, Distancia) && B.collider.tag == E2 &&Time.time >= SiguienteDisparo) 
+		RaycastHit Hit; 
+		if (Physics.Raycast (Rifle.position, Rifle.forward, out Hit, Distancia) && Hit.collider.tag == E2 &&Time.time >= SiguienteDisparo) 
 			{
 				// Cadencia is shots per second. At 10, the next shot is allowed 0.1 s later.
 				SiguienteDisparo = Time.time + 1f / Cadencia;
 				Debug.DrawRay (Rifle.position, Rifle.forward * Distancia, Color.yellow, 0.1f);
-				Instantiate (Sangre, B.point, Quaternion.LookRotation (B.normal));
+				Instantiate (Sangre, Hit.point, Quaternion.LookRotation (Hit.normal));
 			// Every matching health component on the hit object takes damage, so several can apply
 			// from one shot.
-			AIZ F = B.transform.GetComponent<AIZ>();
-			Regenerador G = B.transform.GetComponent<Regenerador>();
-			                if (F != null)
+			AIZ Zombie = Hit.transform.GetComponent<AIZ>();
+			Regenerador REGE = Hit.transform.GetComponent<Regenerador>();
+			                if (Zombie != null)
 			{
-				F.TakeDamage(Damages);
+				Zombie.TakeDamage(Damages);
 			}
-			HealthAI H = B.transform.GetComponent<HealthAI>();
-			if (H != null)
+			HealthAI Health = Hit.transform.GetComponent<HealthAI>();
+			if (Health != null)
 			{
-				H.Damage(Damages);
+				Health.Damage(Damages);
 			}
-			if (G != null)
+			if (REGE != null)
 			{
-				G.TakDamage(Damages);
+				REGE.TakDamage(Damages);
 			}
-			PlayerHealth HP = B.transform.GetComponent<PlayerHealth>();
-			if (HP != null)
+			PlayerHealth Jugador = Hit.transform.GetComponent<PlayerHealth>();
+			if (Jugador != null)
 			{
-				HP.TakeDamage(DamagePlayer);
+				Jugador.TakeDamage(DamagePlayer);
 			}
-			if (B.rigidbody != null)
+			if (Hit.rigidbody != null)
 			{
-				B.rigidbody.AddForce(-B.normal * Force);
+				Hit.rigidbody.AddForce(-Hit.normal * Force);
 			}
 				Source.PlayOneShot (Clip);
 				Fuego.Play ();
@@ -140,19 +140,19 @@ public class EnemigoShooter : MonoBehaviour
 			}
 		// Applies only when this enemy is itself tagged E2 and its ray hits something. It shares
 		// SiguienteDisparo with the block above, so both paths together keep to the Cadencia rate.
-		if (B.collider != null && B.distance <= 50f && this.tag == E2 && Time.time >= SiguienteDisparo) 
+		if (Hit.collider != null && Hit.distance <= 50f && this.tag == E2 && Time.time >= SiguienteDisparo) 
 		{
 			SiguienteDisparo = Time.time + 1f / Cadencia;
 			Debug.DrawRay (Rifle.position, Rifle.forward * Distancia, Color.yellow, 0.1f);
-			Instantiate (Sangre, B.point, Quaternion.LookRotation (B.normal));
-			AIZ ZM = B.transform.GetComponent<AIZ>();
-			if (ZM != null)
+			Instantiate (Sangre, Hit.point, Quaternion.LookRotation (Hit.normal));
+			AIZ Zombie = Hit.transform.GetComponent<AIZ>();
+			if (Zombie != null)
 			{
-				ZM.TakeDamage(Damages);
+				Zombie.TakeDamage(Damages);
 			}
-			if (B.rigidbody != null)
+			if (Hit.rigidbody != null)
 			{
-				B.rigidbody.AddForce(-B.normal * Force);
+				Hit.rigidbody.AddForce(-Hit.normal * Force);
 			}
 			Source.PlayOneShot (Clip);
 			Fuego.Play ();

@@ -132,11 +132,11 @@ public class Escopetas : MonoBehaviour
             // zero drives it negative until Update hides the button.
             Balas--;
             // Number Random
-            int randomndex1 = Random.Range(0, Origen1.Length);
-            int randomndex2 = Random.Range(0, Origen2.Length);
-            int randomndex3 = Random.Range(0, Origen3.Length);
-            int randomndex4 = Random.Range(0, Origen4.Length);
-            int randomndex5 = Random.Range(0, Origen5.Length);
+            int randomIndex1 = Random.Range(0, Origen1.Length);
+            int randomIndex2 = Random.Range(0, Origen2.Length);
+            int randomIndex3 = Random.Range(0, Origen3.Length);
+            int randomIndex4 = Random.Range(0, Origen4.Length);
+            int randomIndex5 = Random.Range(0, Origen5.Length);
 
 
             source.PlayOneShot(Clip);
@@ -153,21 +153,21 @@ public class Escopetas : MonoBehaviour
             RaycastHit ray5;
 
             // One muzzle effect per ray origin, each destroyed after one second.
-            GameObject instance = Instantiate(Efecto, Origen1[randomndex1].position, Origen1[randomndex1].rotation);
-            GameObject instance1 = Instantiate(Efecto, Origen2[randomndex2].position, Origen2[randomndex2].rotation);
-            GameObject instance2 = Instantiate(Efecto, Origen3[randomndex3].position, Origen3[randomndex3].rotation);
-            GameObject instance3 = Instantiate(Efecto, Origen4[randomndex4].position, Origen4[randomndex4].rotation);
-            GameObject instance4 = Instantiate(Efecto, Origen5[randomndex5].position, Origen5[randomndex5].rotation);
+            GameObject instance1 = Instantiate(Efecto, Origen1[randomIndex1].position, Origen1[randomIndex1].rotation);
+            GameObject instance2 = Instantiate(Efecto, Origen2[randomIndex2].position, Origen2[randomIndex2].rotation);
+            GameObject instance3 = Instantiate(Efecto, Origen3[randomIndex3].position, Origen3[randomIndex3].rotation);
+            GameObject instance4 = Instantiate(Efecto, Origen4[randomIndex4].position, Origen4[randomIndex4].rotation);
+            GameObject instance5 = Instantiate(Efecto, Origen5[randomIndex5].position, Origen5[randomIndex5].rotation);
 
-            Destroy(instance, 1);
             Destroy(instance1, 1);
             Destroy(instance2, 1);
             Destroy(instance3, 1);
             Destroy(instance4, 1);
+            Destroy(instance5, 1);
 
             // Each ray is cast from its origin's forward direction and stops at Distancia; a miss
             // spawns nothing and deals no damage.
-            if (Physics.Raycast(Origen1[randomndex1].position, Origen1[randomndex1].forward, out ray1, Distancia))
+            if (Physics.Raycast(Origen1[randomIndex1].position, Origen1[randomIndex1].forward, out ray1, Distancia))
             {
 
                 if (ray1.rigidbody != null)
@@ -212,10 +212,10 @@ public class Escopetas : MonoBehaviour
                 {
                     Instantiate(Sangre, ray1.point, Quaternion.LookRotation(ray1.normal));
 
-                    AIZ AIODE = ray1.transform.GetComponent<AIZ>();
-                    if (AIODE != null)
+                    AIZ Zombie = ray1.transform.GetComponent<AIZ>();
+                    if (Zombie != null)
                     {
-                        AIODE.TakeDamage(Damage);
+                        Zombie.TakeDamage(Damage);
                     }
 
                     Instantiate(Sangre, ray1.point, Quaternion.LookRotation(ray1.normal));
@@ -235,10 +235,10 @@ public class Escopetas : MonoBehaviour
                 if (ray1.collider.tag == "Dron")
                 {
                     Instantiate(Metal, ray1.point, Quaternion.LookRotation(ray1.normal));
-                    Dron dronc = ray1.transform.GetComponent<Dron>();
-                    if (dronc != null)
+                    Dron Drone = ray1.transform.GetComponent<Dron>();
+                    if (Drone != null)
                     {
-                        dronc.TakingDamage(Damage);
+                        Drone.TakingDamage(Damage);
 
                     }
                 }
@@ -256,10 +256,10 @@ public class Escopetas : MonoBehaviour
                 if (ray1.collider.tag == "Destructibles")
                 {
                     Instantiate(Metal, ray1.point, Quaternion.LookRotation(ray1.normal));
-                    Destructibles Dele = ray1.transform.GetComponent<Destructibles>();
-                    if (Dele != null)
+                    Destructibles Destruye = ray1.transform.GetComponent<Destructibles>();
+                    if (Destruye != null)
                     {
-                        Dele.TakeDam(Damage);
+                        Destruye.TakeDam(Damage);
                     }
                 }
                 if (ray1.collider.tag == "Agua")
@@ -279,7 +279,7 @@ public class Escopetas : MonoBehaviour
             }
             // Rays two to five repeat the first ray's tag handling; keep the five blocks in step
             // when adding a surface or target type.
-            if (Physics.Raycast(Origen2[randomndex2].position, Origen2[randomndex2].forward, out ray2, Distancia))
+            if (Physics.Raycast(Origen2[randomIndex2].position, Origen2[randomIndex2].forward, out ray2, Distancia))
             {
                 if (ray2.rigidbody != null)
                 {
@@ -313,10 +313,10 @@ public class Escopetas : MonoBehaviour
                 if (ray2.collider.tag == "Sangre")
                 {
                     Instantiate(Sangre, ray2.point, Quaternion.LookRotation(ray2.normal));
-                    AIZ AIODE = ray2.transform.GetComponent<AIZ>();
-                    if (AIODE != null)
+                    AIZ Zombie = ray2.transform.GetComponent<AIZ>();
+                    if (Zombie != null)
                     {
-                        AIODE.TakeDamage(Damage);
+                        Zombie.TakeDamage(Damage);
                     }
 
                     Instantiate(Sangre, ray2.point, Quaternion.LookRotation(ray2.normal));
@@ -336,10 +336,10 @@ public class Escopetas : MonoBehaviour
                 if (ray2.collider.tag == "Dron")
                 {
                     Instantiate(Metal, ray2.point, Quaternion.LookRotation(ray2.normal));
-                    Dron dronc = ray2.transform.GetComponent<Dron>();
-                    if (dronc != null)
+                    Dron Drone = ray2.transform.GetComponent<Dron>();
+                    if (Drone != null)
                     {
-                        dronc.TakingDamage(Damage);
+                        Drone.TakingDamage(Damage);
 
                     }
                 }
@@ -355,10 +355,10 @@ public class Escopetas : MonoBehaviour
                 if (ray2.collider.tag == "Destructibles")
                 {
                     Instantiate(Metal, ray2.point, Quaternion.LookRotation(ray2.normal));
-                    Destructibles Dele = ray2.transform.GetComponent<Destructibles>();
-                    if (Dele != null)
+                    Destructibles Destruye = ray2.transform.GetComponent<Destructibles>();
+                    if (Destruye != null)
                     {
-                        Dele.TakeDam(Damage);
+                        Destruye.TakeDam(Damage);
                     }
                 }
                 if (ray2.collider.tag == "Agua")
@@ -374,7 +374,7 @@ public class Escopetas : MonoBehaviour
                     Instantiate(Metal, ray2.point, Quaternion.LookRotation(ray2.normal));
                 }
             }
-            if (Physics.Raycast(Origen3[randomndex3].position, Origen3[randomndex3].forward, out ray3, Distancia))
+            if (Physics.Raycast(Origen3[randomIndex3].position, Origen3[randomIndex3].forward, out ray3, Distancia))
             {
                 if (ray3.rigidbody != null)
                 {
@@ -408,10 +408,10 @@ public class Escopetas : MonoBehaviour
                 if (ray3.collider.tag == "Sangre")
                 {
                     Instantiate(Sangre, ray3.point, Quaternion.LookRotation(ray3.normal));
-                    AIZ AIODE = ray3.transform.GetComponent<AIZ>();
-                    if (AIODE != null)
+                    AIZ Zombie = ray3.transform.GetComponent<AIZ>();
+                    if (Zombie != null)
                     {
-                        AIODE.TakeDamage(Damage);
+                        Zombie.TakeDamage(Damage);
                     }
 
                     Instantiate(Sangre, ray3.point, Quaternion.LookRotation(ray3.normal));
@@ -431,10 +431,10 @@ public class Escopetas : MonoBehaviour
                 if (ray3.collider.tag == "Dron")
                 {
                     Instantiate(Metal, ray3.point, Quaternion.LookRotation(ray3.normal));
-                    Dron dronc = ray3.transform.GetComponent<Dron>();
-                    if (dronc != null)
+                    Dron Drone = ray3.transform.GetComponent<Dron>();
+                    if (Drone != null)
                     {
-                        dronc.TakingDamage(Damage);
+                        Drone.TakingDamage(Damage);
 
                     }
                 }
@@ -450,10 +450,10 @@ public class Escopetas : MonoBehaviour
                 if (ray3.collider.tag == "Destructibles")
                 {
                     Instantiate(Metal, ray3.point, Quaternion.LookRotation(ray3.normal));
-                    Destructibles Dele = ray3.transform.GetComponent<Destructibles>();
-                    if (Dele != null)
+                    Destructibles Destruye = ray3.transform.GetComponent<Destructibles>();
+                    if (Destruye != null)
                     {
-                        Dele.TakeDam(Damage);
+                        Destruye.TakeDam(Damage);
                     }
                 }
                 if (ray3.collider.tag == "Agua")
@@ -469,7 +469,7 @@ public class Escopetas : MonoBehaviour
                     Instantiate(Metal, ray3.point, Quaternion.LookRotation(ray3.normal));
                 }
             }
-            if (Physics.Raycast(Origen4[randomndex4].position, Origen4[randomndex4].forward, out ray4, Distancia))
+            if (Physics.Raycast(Origen4[randomIndex4].position, Origen4[randomIndex4].forward, out ray4, Distancia))
             {
                 if (ray4.rigidbody != null)
                 {
@@ -503,10 +503,10 @@ public class Escopetas : MonoBehaviour
                 if (ray4.collider.tag == "Sangre")
                 {
                     Instantiate(Sangre, ray4.point, Quaternion.LookRotation(ray4.normal));
-                    AIZ AIODE = ray4.transform.GetComponent<AIZ>();
-                    if (AIODE != null)
+                    AIZ Zombie = ray4.transform.GetComponent<AIZ>();
+                    if (Zombie != null)
                     {
-                        AIODE.TakeDamage(Damage);
+                        Zombie.TakeDamage(Damage);
                     }
 
                     Instantiate(Sangre, ray4.point, Quaternion.LookRotation(ray4.normal));
@@ -526,10 +526,10 @@ public class Escopetas : MonoBehaviour
                 if (ray4.collider.tag == "Dron")
                 {
                     Instantiate(Metal, ray4.point, Quaternion.LookRotation(ray4.normal));
-                    Dron dronc = ray4.transform.GetComponent<Dron>();
-                    if (dronc != null)
+                    Dron Drone = ray4.transform.GetComponent<Dron>();
+                    if (Drone != null)
                     {
-                        dronc.TakingDamage(Damage);
+                        Drone.TakingDamage(Damage);
 
                     }
                 }
@@ -545,10 +545,10 @@ public class Escopetas : MonoBehaviour
                 if (ray4.collider.tag == "Destructibles")
                 {
                     Instantiate(Metal, ray4.point, Quaternion.LookRotation(ray4.normal));
-                    Destructibles Dele = ray4.transform.GetComponent<Destructibles>();
-                    if (Dele != null)
+                    Destructibles Destruye = ray4.transform.GetComponent<Destructibles>();
+                    if (Destruye != null)
                     {
-                        Dele.TakeDam(Damage);
+                        Destruye.TakeDam(Damage);
                     }
                 }
                 if (ray4.collider.tag == "Agua")
@@ -564,7 +564,7 @@ public class Escopetas : MonoBehaviour
                     Instantiate(Metal, ray4.point, Quaternion.LookRotation(ray4.normal));
                 }
             }
-            if (Physics.Raycast(Origen5[randomndex5].position, Origen5[randomndex5].forward, out ray5, Distancia))
+            if (Physics.Raycast(Origen5[randomIndex5].position, Origen5[randomIndex5].forward, out ray5, Distancia))
             {
                 if (ray5.rigidbody != null)
                 {
@@ -598,10 +598,10 @@ public class Escopetas : MonoBehaviour
                 if (ray5.collider.tag == "Sangre")
                 {
                     Instantiate(Sangre, ray5.point, Quaternion.LookRotation(ray5.normal));
-                    AIZ AIODE = ray5.transform.GetComponent<AIZ>();
-                    if (AIODE != null)
+                    AIZ Zombie = ray5.transform.GetComponent<AIZ>();
+                    if (Zombie != null)
                     {
-                        AIODE.TakeDamage(Damage);
+                        Zombie.TakeDamage(Damage);
                     }
 
                     Instantiate(Sangre, ray5.point, Quaternion.LookRotation(ray5.normal));
@@ -621,10 +621,10 @@ public class Escopetas : MonoBehaviour
                 if (ray5.collider.tag == "Dron")
                 {
                     Instantiate(Metal, ray5.point, Quaternion.LookRotation(ray5.normal));
-                    Dron dronc = ray5.transform.GetComponent<Dron>();
-                    if (dronc != null)
+                    Dron Drone = ray5.transform.GetComponent<Dron>();
+                    if (Drone != null)
                     {
-                        dronc.TakingDamage(Damage);
+                        Drone.TakingDamage(Damage);
 
                     }
                 }
@@ -640,10 +640,10 @@ public class Escopetas : MonoBehaviour
                 if (ray5.collider.tag == "Destructibles")
                 {
                     Instantiate(Metal, ray5.point, Quaternion.LookRotation(ray5.normal));
-                    Destructibles Dele = ray5.transform.GetComponent<Destructibles>();
-                    if (Dele != null)
+                    Destructibles Destruye = ray5.transform.GetComponent<Destructibles>();
+                    if (Destruye != null)
                     {
-                        Dele.TakeDam(Damage);
+                        Destruye.TakeDam(Damage);
                     }
                 }
                 if (ray5.collider.tag == "Agua")

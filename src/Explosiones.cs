@@ -46,10 +46,10 @@ public class Explosiones : MonoBehaviour
 
             // Only AIZ takes damage, and only the collider that triggered contact; nothing nearby
             // is hit.
-            AIZ AIODE = Z.GetComponent<AIZ>();
-            if (AIODE != null)
+            AIZ Zombie = Z.GetComponent<AIZ>();
+            if (Zombie != null)
             {
-                AIODE.TakeDamage(Damage);
+                Zombie.TakeDamage(Damage);
             }
         }
     }

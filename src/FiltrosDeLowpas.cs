@@ -7,44 +7,44 @@ using UnityEngine.Audio;
 /// </summary>
 public class FiltrosDeLowpas : MonoBehaviour {
 
-	private AudioLowPassFilter Arreglo;
+	private AudioLowPassFilter Filtro;
 
 
 
     void Awake()
     {
-        Arreglo = GetComponent<AudioLowPassFilter>();
+        Filtro = GetComponent<AudioLowPassFilter>();
 
         if (PlayerHealth.HealthActual <= 20)
         {
-            Arreglo.enabled = true;
+            Filtro.enabled = true;
         }
 
         // This runs after the health check, so the filter always leaves Awake disabled; Update
         // sets the real state from the first frame on.
-        Arreglo.enabled = false;
+        Filtro.enabled = false;
 
         // The cutoff is fixed at 500 Hz and only applies while the filter is enabled.
-        Arreglo.cutoffFrequency = 500;
+        Filtro.cutoffFrequency = 500;
 
 
-        Arreglo.GetComponent<AudioLowPassFilter>();
+        Filtro.GetComponent<AudioLowPassFilter>();
        
     }
 
 
     void Start () {
-		Arreglo.enabled = false;
+		Filtro.enabled = false;
 
 
 
-        Arreglo.enabled = false;
+        Filtro.enabled = false;
 
-        Arreglo.cutoffFrequency = 500;
+        Filtro.cutoffFrequency = 500;
 
         
 
-        Arreglo.GetComponent<AudioLowPassFilter>();
+        Filtro.GetComponent<AudioLowPassFilter>();
 
     }
 	
@@ -52,11 +52,11 @@ public class FiltrosDeLowpas : MonoBehaviour {
 
         if (PlayerHealth.HealthActual <= 20)
         {
-            Arreglo.enabled = true;
+            Filtro.enabled = true;
         }
         if(PlayerHealth.HealthActual >= 21)
         {
-            Arreglo.enabled = false;
+            Filtro.enabled = false;
         }
 	}
 }

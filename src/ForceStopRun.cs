@@ -21,8 +21,8 @@ public class ForceStopRun : MonoBehaviour
 	// Update is called once per frame
 	void Update () {
 		Debug.DrawRay (Medicion.position, Medicion.forward * Distancia, Color.cyan, 0.1f);
-		RaycastHit a; 
-		if (Physics.Raycast (Medicion.position, Medicion.forward, out a, Distancia)&&a.distance <= Distancia ) 
+		RaycastHit Hit; 
+		if (Physics.Raycast (Medicion.position, Medicion.forward, out Hit, Distancia)&&Hit.distance <= Distancia ) 
 		{
 				Move.enabled = false;
 			AudioRun.SetActive(false);

@@ -89,8 +89,8 @@ public class RiflesAssault : MonoBehaviour {
                     Flash.Play();
                     Luz.enabled = true;
                     RaycastHit Hit;
-                    GameObject a1 = Instantiate(Efecto, Origen.position, Origen.rotation);
-                    Destroy(a1, 1f);
+                    GameObject instance = Instantiate(Efecto, Origen.position, Origen.rotation);
+                    Destroy(instance, 1f);
                     Anim.SetBool("fire", true);
                     Anim.SetBool("idle", false);
                     Anim.SetBool("reload", false);
@@ -120,10 +120,10 @@ public class RiflesAssault : MonoBehaviour {
                         {
                             Instantiate(Metal[a], Hit.point, Quaternion.LookRotation(Hit.normal));
 
-                            Carro Destroi = Hit.transform.GetComponent<Carro>();
-                            if(Destroi != null)
+                            Carro Vehiculo = Hit.transform.GetComponent<Carro>();
+                            if(Vehiculo != null)
                             {
-                                Destroi.DamageVehicle(Damage);
+                                Vehiculo.DamageVehicle(Damage);
                             }
                         }
                         // "Sangre" targets can carry AIZ, HealthAI and Regenerador; every one
@@ -131,10 +131,10 @@ public class RiflesAssault : MonoBehaviour {
                         if(Hit.collider.tag == "Sangre")
                         {
                             Instantiate(Sangre, Hit.point, Quaternion.LookRotation(Hit.normal));
-                            AIZ e = Hit.transform.GetComponent<AIZ>();
-                            if (e != null)
+                            AIZ Zombie = Hit.transform.GetComponent<AIZ>();
+                            if (Zombie != null)
                             {
-                                e.TakeDamage(Damage);
+                                Zombie.TakeDamage(Damage);
                             }
                             Instantiate(Sangre, Hit.point, Quaternion.LookRotation(Hit.normal));
                             HealthAI Health = Hit.transform.GetComponent<HealthAI>();
@@ -171,10 +171,10 @@ public class RiflesAssault : MonoBehaviour {
                         if (Hit.collider.tag == "Head")
                         {
                             Instantiate(Sangre, Hit.point, Quaternion.LookRotation(Hit.normal));
-                            AIZ e = Hit.transform.GetComponent<AIZ>();
-                            if (e != null)
+                            AIZ Zombie = Hit.transform.GetComponent<AIZ>();
+                            if (Zombie != null)
                             {
-                                e.TakeDamage(HeadShot);
+                                Zombie.TakeDamage(HeadShot);
                             }
                             Instantiate(Sangre, Hit.point, Quaternion.LookRotation(Hit.normal));
                             HealthAI Health = Hit.transform.GetComponent<HealthAI>();
@@ -362,10 +362,10 @@ public class RiflesAssault : MonoBehaviour {
             if (Hit.collider.tag == "Sangre")
             {
                 Instantiate(Sangre, Hit.point, Quaternion.LookRotation(Hit.normal));
-                AIZ e = Hit.transform.GetComponent<AIZ>();
-                if (e != null)
+                AIZ Zombie = Hit.transform.GetComponent<AIZ>();
+                if (Zombie != null)
                 {
-                    e.TakeDamage(Damage);
+                    Zombie.TakeDamage(Damage);
                 }
                 Instantiate(Sangre, Hit.point, Quaternion.LookRotation(Hit.normal));
                 HealthAI Health = Hit.transform.GetComponent<HealthAI>();
@@ -391,10 +391,10 @@ public class RiflesAssault : MonoBehaviour {
             if (Hit.collider.tag == "Head")
             {
                 Instantiate(Sangre, Hit.point, Quaternion.LookRotation(Hit.normal));
-                AIZ e = Hit.transform.GetComponent<AIZ>();
-                if (e != null)
+                AIZ Zombie = Hit.transform.GetComponent<AIZ>();
+                if (Zombie != null)
                 {
-                    e.TakeDamage(HeadShot);
+                    Zombie.TakeDamage(HeadShot);
                 }
                 Instantiate(Sangre, Hit.point, Quaternion.LookRotation(Hit.normal));
                 HealthAI Health = Hit.transform.GetComponent<HealthAI>();

@@ -14,8 +14,8 @@ public class Rotador : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-        Vector3 Targetry = Target.position + new Vector3(0, Distancia, 0) - transform.position;
-            Quaternion TargetRotate = Quaternion.LookRotation(Targetry);
+        Vector3 TargetDirection = Target.position + new Vector3(0, Distancia, 0) - transform.position;
+            Quaternion TargetRotate = Quaternion.LookRotation(TargetDirection);
         Quaternion SmoothRotate = transform.localRotation;
         // Passing deltaTime as the Slerp factor closes a fixed share of the remaining angle each
         // frame, so the turn eases out and never quite ends.

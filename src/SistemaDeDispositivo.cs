@@ -28,82 +28,82 @@ public class SistemaDeDispositivo : MonoBehaviour
 	// Use this for initialization
 	void Start () 
 	{
-		string Os = "Operating System: " + SystemInfo.operatingSystem.ToString ();
-		Sistema.text = Os; 
-		Debug.Log (Os);
+		string Linea = "Operating System: " + SystemInfo.operatingSystem.ToString ();
+		Sistema.text = Linea; 
+		Debug.Log (Linea);
 
-		Os = "Device Model: " + SystemInfo.deviceModel.ToString ();
-		Modelo.text = Os; 
-		Debug.Log (Os);
+		Linea = "Device Model: " + SystemInfo.deviceModel.ToString ();
+		Modelo.text = Linea; 
+		Debug.Log (Linea);
 
-		Os = "Name: " + SystemInfo.deviceName.ToString ();
-		Nombre.text = Os; 
-		Debug.Log (Os);
+		Linea = "Name: " + SystemInfo.deviceName.ToString ();
+		Nombre.text = Linea; 
+		Debug.Log (Linea);
 
 		// deviceType is an enum, so it prints a name such as Handheld or Desktop.
-		Os = "Device Type: " + SystemInfo.deviceType.ToString ();
-		TipoDeDispositivo.text = Os;
-		Debug.Log (Os);
+		Linea = "Device Type: " + SystemInfo.deviceType.ToString ();
+		TipoDeDispositivo.text = Linea;
+		Debug.Log (Linea);
 
-		Os = "Vendor: " + SystemInfo.graphicsDeviceVendor.ToString ();
-		Vendor.text = Os;
-		Debug.Log (Os);
+		Linea = "Vendor: " + SystemInfo.graphicsDeviceVendor.ToString ();
+		Vendor.text = Linea;
+		Debug.Log (Linea);
 
-		Os = "Graphics Device Version: " + SystemInfo.graphicsDeviceVersion.ToString ();
-		Version.text = Os; 
-		Debug.Log (Os);
+		Linea = "Graphics Device Version: " + SystemInfo.graphicsDeviceVersion.ToString ();
+		Version.text = Linea; 
+		Debug.Log (Linea);
 
 		// graphicsMemorySize and systemMemorySize are in megabytes: 2048 means 2 GB.
-		Os = "Memory Dedicated to Video: " + SystemInfo.graphicsMemorySize.ToString ();
-		RAM.text = Os; 
-		Debug.Log (Os);
+		Linea = "Memory Dedicated to Video: " + SystemInfo.graphicsMemorySize.ToString ();
+		RAM.text = Linea; 
+		Debug.Log (Linea);
 
-		Os = "Usable RAM: " + SystemInfo.systemMemorySize.ToString ();
-		ROM.text = Os; 
-		Debug.Log (Os);
+		Linea = "Usable RAM: " + SystemInfo.systemMemorySize.ToString ();
+		ROM.text = Linea; 
+		Debug.Log (Linea);
 
-		Os = "Processor: " + SystemInfo.processorType.ToString ();
-		Procesador.text = Os; 
-		Debug.Log (Os);
+		Linea = "Processor: " + SystemInfo.processorType.ToString ();
+		Procesador.text = Linea; 
+		Debug.Log (Linea);
 
-		Os = "Cores: " + SystemInfo.processorCount.ToString ();
-		Nucleos.text = Os; 
-		Debug.Log (Os);
+		Linea = "Cores: " + SystemInfo.processorCount.ToString ();
+		Nucleos.text = Linea; 
+		Debug.Log (Linea);
 		
 		// In MHz. Reads 0 where the platform does not report it.
-		Os = "Frequency: " + SystemInfo.processorFrequency.ToString ();
-		Frecuencia.text = Os; 
-		Debug.Log (Os);
+		Linea = "Frequency: " + SystemInfo.processorFrequency.ToString ();
+		Frecuencia.text = Linea; 
+		Debug.Log (Linea);
 
-		Os = "Support Shadows: " + SystemInfo.supportsShadows.ToString ();
-		Sombras.text = Os; 
-		Debug.Log (Os);
+		Linea = "Support Shadows: " + SystemInfo.supportsShadows.ToString ();
+		Sombras.text = Linea; 
+		Debug.Log (Linea);
 
-		Os = "Support Image Effects: " + SystemInfo.supportsImageEffects.ToString ();
-		Efectos.text = Os; 
-		Debug.Log (Os);
+		Linea = "Support Image Effects: " + SystemInfo.supportsImageEffects.ToString ();
+		Efectos.text = Linea; 
+		Debug.Log (Linea);
 
-		Os = "Accelerometer: " + SystemInfo.supportsAccelerometer.ToString ();
-		Acelerometro.text = Os; 
-		Debug.Log (Os);
+		Linea = "Accelerometer: " + SystemInfo.supportsAccelerometer.ToString ();
+		Acelerometro.text = Linea; 
+		Debug.Log (Linea);
 
-		Os = "Gyroscope: " + SystemInfo.supportsGyroscope.ToString ();
-		Giroscopio.text = Os; 
-		Debug.Log (Os);
+		Linea = "Gyroscope: " + SystemInfo.supportsGyroscope.ToString ();
+		Giroscopio.text = Linea; 
+		Debug.Log (Linea);
 
 		// Shader model times ten: 30 means model 3.0.
-		Os = "Shader Level: " + SystemInfo.graphicsShaderLevel.ToString ();
-		Shader.text = Os; 
-		Debug.Log (Os);
+		Linea = "Shader Level: " + SystemInfo.graphicsShaderLevel.ToString ();
+		Shader.text = Linea; 
+		Debug.Log (Linea);
 
 		// The largest texture side in pixels, such as 4096.
-		Os = "Texture Size Supported: " + SystemInfo.maxTextureSize.ToString ();
-		TexturaMaxima.text = Os; 
-		Debug.Log (Os);
+		Linea = "Texture Size Supported: " + SystemInfo.maxTextureSize.ToString ();
+		TexturaMaxima.text = Linea; 
+		Debug.Log (Linea);
 
-		Os = "Support HDR: " + SystemInfo.SupportsRenderTextureFormat (RenderTextureFormat.DefaultHDR).ToString ();
-		this.HDR.text = Os; 
-		Debug.Log (Os);
+		Linea = "Support HDR: " + SystemInfo.SupportsRenderTextureFormat (RenderTextureFormat.DefaultHDR).ToString ();
+		this.HDR.text = Linea; 
+		Debug.Log (Linea);
 	}
 	
 	// Update is called once per frame
