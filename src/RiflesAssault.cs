@@ -26,7 +26,7 @@ public class RiflesAssault : MonoBehaviour {
     public GameObject MarcaDeBalaDeVidrio;
     public GameObject Efecto;
     /// <summary>
-    /// BalasACargar is static and shared by every rifle; line 551 adds the current ammo to it every
+    /// BalasACargar is static and shared by every rifle; Update adds the current ammo to it every
     /// frame.
     /// </summary>
     public static int BalasACargar = 500;
