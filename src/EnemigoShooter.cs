@@ -46,7 +46,8 @@ public class EnemigoShooter : MonoBehaviour
 	void Update ()
 	{
 		// With no E1 object left it stands idle.
-		if (GameObject.FindWithTag (E1) == null) 
+		GameObject Objetivo = GameObject.FindWithTag (E1);
+		if (Objetivo == null) 
 		{
 			Agent.speed = 0f;
 			Anim.SetBool ("Walk", false);
@@ -57,8 +58,8 @@ public class EnemigoShooter : MonoBehaviour
 			return;
 		}	
 		// The target is looked up again every frame, so a respawned E1 object is followed.
-		Vision.LookAt (GameObject.FindGameObjectWithTag (E1).transform);
-		Player = GameObject.FindWithTag (E1).transform;
+		Vision.LookAt (Objetivo.transform);
+		Player = Objetivo.transform;
 		Debug.DrawRay (Vision.position, Vision.forward * DistanciaVision, Color.red, 0.1f);
 		Agent.SetDestination (Player.position);
 
