@@ -129,12 +129,13 @@ namespace UnityEngine
         {
             hitInfo = default;
             var d = direction.normalized;
+            if (d.magnitude == 0f) return false;
             float[] o = { origin.x, origin.y, origin.z }, dir = { d.x, d.y, d.z };
             bool found = false;
-            foreach (var go in Engine.scene)
+            foreach (var go in Engine.scene.FindAll(g => g.activeInHierarchy))
                 foreach (var c in go.components)
                 {
-                    if (!(c is BoxCollider box) || !box.enabled || !go.activeInHierarchy || d.magnitude == 0f) continue;
+                    if (!(c is BoxCollider box) || !box.enabled) continue;
                     Vector3 p = box.transform.position, h = box.size / 2f;
                     float[] lo = { p.x - h.x, p.y - h.y, p.z - h.z }, hi = { p.x + h.x, p.y + h.y, p.z + h.z };
                     float near = float.NegativeInfinity, far = float.PositiveInfinity;
